@@ -187,6 +187,7 @@ public class AndroidCustomAPI : MonoBehaviour
 
 	private void Awake()
 	{
+		instance = this;
 		// This keeps the object's name equal to the class name, the same name InitAndroidCustomAPI
 		// gives it.
 		base.gameObject.name = GetType().ToString();
