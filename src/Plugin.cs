@@ -106,10 +106,9 @@ internal class Module
 		// Turns off the JNI helper's debug logging for the call below.
 		AndroidJNIHelper.debug = false;
 		using AndroidJavaClass androidJavaClass = new AndroidJavaClass("com.kbvtvy.qmei.business.AdBusiness");
-		object[] args = new object[1] { tag };
 		// The tag is passed as the only argument, and the Java boolean result is returned
 		// unchanged.
-		return androidJavaClass.CallStatic<bool>("isVideoReady", args);
+		return androidJavaClass.CallStatic<bool>("isVideoReady", tag);
 	}
 
 	public static void ThrowNull()
