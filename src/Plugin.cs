@@ -189,7 +189,7 @@ public class AndroidCustomAPI : MonoBehaviour
 		instance = this;
 		// This keeps the object's name equal to the class name, the same name InitAndroidCustomAPI
 		// gives it.
-		base.gameObject.name = GetType().ToString();
+		gameObject.name = GetType().ToString();
 		UnityEngine.Object.DontDestroyOnLoad(this);
 	}
 
